@@ -416,10 +416,10 @@ namespace ThreeD_Tools
                 // A new 100 x 100 rectangle is placed at the slide's top-left corner. It always
                 // gets the tilted camera, because a new shape has no rotation of its own.
                 PowerPoint.Shape shape = currentSlide.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 0f, 0f, 100f, 100f);
-                shape.ThreeD.BevelBottomType = Microsoft.Office.Core.MsoBevelType.msoBevelCircle;
+                shape.ThreeD.BevelBottomType = Microsoft.Office.Core.MsoBevelType.msoBevelNone;
                 shape.ThreeD.BevelBottomDepth = 50f;
                 shape.ThreeD.BevelBottomInset = 0f;
-                shape.ThreeD.BevelTopType = Microsoft.Office.Core.MsoBevelType.msoBevelCircle;
+                shape.ThreeD.BevelTopType = Microsoft.Office.Core.MsoBevelType.msoBevelNone;
                 shape.ThreeD.BevelTopDepth = 50f;
                 shape.ThreeD.BevelTopInset = 0f;
                 shape.ThreeD.Z = 50f;
