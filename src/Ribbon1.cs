@@ -281,7 +281,7 @@ namespace ThreeD_Tools
         /// </summary>
         private void button3_Click(object sender, RibbonControlEventArgs e)
         {// 三维方型
-            PowerPoint.Selection selection = app.ActiveWindow.Selection; ;
+            PowerPoint.Selection selection = app.ActiveWindow.Selection;
             if (selection.Type == PowerPoint.PpSelectionType.ppSelectionShapes)
             {
                 PowerPoint.ShapeRange shapeRange = selection.ShapeRange;
