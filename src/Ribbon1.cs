@@ -219,26 +219,26 @@ namespace ThreeD_Tools
                 PowerPoint.SlideRange slideRange = selection.SlideRange;
                 // With slides selected in the thumbnail pane, every shape on every selected slide
                 // is changed, using the same type filter as for a shape selection.
-                foreach (PowerPoint.Slide sde in slideRange)
+                foreach (PowerPoint.Slide slide in slideRange)
                 {
-                    foreach (PowerPoint.Shape asn in sde.Shapes)
+                    foreach (PowerPoint.Shape shape in slide.Shapes)
                     {
-                        if (asn.Type == Microsoft.Office.Core.MsoShapeType.msoAutoShape || asn.Type == Microsoft.Office.Core.MsoShapeType.msoFreeform || asn.Type == Microsoft.Office.Core.MsoShapeType.msoPicture)
+                        if (shape.Type == Microsoft.Office.Core.MsoShapeType.msoAutoShape || shape.Type == Microsoft.Office.Core.MsoShapeType.msoFreeform || shape.Type == Microsoft.Office.Core.MsoShapeType.msoPicture)
                         {
-                            float DeptWidth = asn.Width / 2;
-                            float DeptHeight = asn.Height / 2;
+                            float DeptWidth = shape.Width / 2;
+                            float DeptHeight = shape.Height / 2;
                             float DeptMin = Math.Min(DeptWidth, DeptHeight);
-                            asn.ThreeD.BevelBottomType = Microsoft.Office.Core.MsoBevelType.msoBevelCircle;
-                            asn.ThreeD.BevelBottomDepth = DeptMin;
-                            asn.ThreeD.BevelBottomInset = DeptMin;
-                            asn.ThreeD.BevelTopType = Microsoft.Office.Core.MsoBevelType.msoBevelCircle;
-                            asn.ThreeD.BevelTopDepth = DeptMin;
-                            asn.ThreeD.BevelTopInset = DeptMin;
-                            asn.ThreeD.Z = DeptMin;
+                            shape.ThreeD.BevelBottomType = Microsoft.Office.Core.MsoBevelType.msoBevelCircle;
+                            shape.ThreeD.BevelBottomDepth = DeptMin;
+                            shape.ThreeD.BevelBottomInset = DeptMin;
+                            shape.ThreeD.BevelTopType = Microsoft.Office.Core.MsoBevelType.msoBevelCircle;
+                            shape.ThreeD.BevelTopDepth = DeptMin;
+                            shape.ThreeD.BevelTopInset = DeptMin;
+                            shape.ThreeD.Z = DeptMin;
                         }
-                        else if (asn.Type == Microsoft.Office.Core.MsoShapeType.msoGroup)
+                        else if (shape.Type == Microsoft.Office.Core.MsoShapeType.msoGroup)
                         {
-                            foreach (PowerPoint.Shape g in asn.GroupItems)
+                            foreach (PowerPoint.Shape g in shape.GroupItems)
                             {
                                 float DeptWidth = g.Width / 2;
                                 float DeptHeight = g.Height / 2;
@@ -356,36 +356,36 @@ namespace ThreeD_Tools
             {
                 // Same slide-wide pass as for the sphere, with the cube settings.
                 PowerPoint.SlideRange slideRange = selection.SlideRange;
-                foreach (PowerPoint.Slide sde in slideRange)
+                foreach (PowerPoint.Slide slide in slideRange)
                 {
-                    foreach (PowerPoint.Shape asn in sde.Shapes)
+                    foreach (PowerPoint.Shape shape in slide.Shapes)
                     {
-                        if (asn.Type == Microsoft.Office.Core.MsoShapeType.msoAutoShape || asn.Type == Microsoft.Office.Core.MsoShapeType.msoFreeform || asn.Type == Microsoft.Office.Core.MsoShapeType.msoPicture)
+                        if (shape.Type == Microsoft.Office.Core.MsoShapeType.msoAutoShape || shape.Type == Microsoft.Office.Core.MsoShapeType.msoFreeform || shape.Type == Microsoft.Office.Core.MsoShapeType.msoPicture)
                         {
-                            float DeptWidth = asn.Width / 2;
-                            float DeptHeight = asn.Height / 2;
+                            float DeptWidth = shape.Width / 2;
+                            float DeptHeight = shape.Height / 2;
                             float DeptMin = Math.Min(DeptWidth, DeptHeight);
-                            asn.ThreeD.BevelBottomType = Microsoft.Office.Core.MsoBevelType.msoBevelNone;
-                            asn.ThreeD.BevelBottomDepth = DeptMin;
-                            asn.ThreeD.BevelBottomInset = 0f;
-                            asn.ThreeD.BevelTopType = Microsoft.Office.Core.MsoBevelType.msoBevelNone;
-                            asn.ThreeD.BevelTopDepth = DeptMin;
-                            asn.ThreeD.BevelTopInset = 0f;
-                            asn.ThreeD.Z = DeptMin;
-                            if (asn.ThreeD.RotationX == 0f && asn.ThreeD.RotationY == 0f && asn.ThreeD.RotationZ == 0f)
+                            shape.ThreeD.BevelBottomType = Microsoft.Office.Core.MsoBevelType.msoBevelNone;
+                            shape.ThreeD.BevelBottomDepth = DeptMin;
+                            shape.ThreeD.BevelBottomInset = 0f;
+                            shape.ThreeD.BevelTopType = Microsoft.Office.Core.MsoBevelType.msoBevelNone;
+                            shape.ThreeD.BevelTopDepth = DeptMin;
+                            shape.ThreeD.BevelTopInset = 0f;
+                            shape.ThreeD.Z = DeptMin;
+                            if (shape.ThreeD.RotationX == 0f && shape.ThreeD.RotationY == 0f && shape.ThreeD.RotationZ == 0f)
                             {
-                                asn.ThreeD.SetPresetCamera(Microsoft.Office.Core.MsoPresetCamera.msoCameraPerspectiveFront);
-                                asn.ThreeD.FieldOfView = 45f;
-                                asn.ThreeD.RotationX = 350f;
-                                asn.ThreeD.RotationY = 10f;
-                                asn.ThreeD.RotationZ = 0f;
+                                shape.ThreeD.SetPresetCamera(Microsoft.Office.Core.MsoPresetCamera.msoCameraPerspectiveFront);
+                                shape.ThreeD.FieldOfView = 45f;
+                                shape.ThreeD.RotationX = 350f;
+                                shape.ThreeD.RotationY = 10f;
+                                shape.ThreeD.RotationZ = 0f;
                             }
                         }
-                        else if (asn.Type == Microsoft.Office.Core.MsoShapeType.msoGroup)
+                        else if (shape.Type == Microsoft.Office.Core.MsoShapeType.msoGroup)
                         {
                             // Group members of shapes on the selected slides each get the cube
                             // settings from their own size.
-                            foreach (PowerPoint.Shape g in asn.GroupItems)
+                            foreach (PowerPoint.Shape g in shape.GroupItems)
                             {
                                 float DeptWidth = g.Width / 2;
                                 float DeptHeight = g.Height / 2;
