@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Diagnostics;
 using Microsoft.Office.Tools.Ribbon;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 using MsoTriState = Microsoft.Office.Core.MsoTriState;
@@ -140,9 +139,6 @@ namespace ThreeD_Tools
             if (m_mirrorPanelForm == null || m_mirrorPanelForm.IsDisposed)
             {
                 m_mirrorPanelForm = new Heidong();
-
-                IntPtr currentHandle = Process.GetCurrentProcess().MainWindowHandle;
-                NativeWindow ppInstance = NativeWindow.FromHandle(currentHandle);
                 m_mirrorPanelForm.Show();
             }
         }
